@@ -1,5 +1,6 @@
 using MinConsole.Quaronex.IO;
-using MinConsole.IniParser;
+using IniParser;
+using IniParser.Model;
 
 namespace MinConsole.De.Controller
 {

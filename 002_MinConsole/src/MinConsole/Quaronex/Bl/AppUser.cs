@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlClient;
 
 
-using MinConsole.IniParser;
+using IniParser.Model;
 
 
 

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.Common;
 using System.Text;
-using MinConsole.IniParser;
+using IniParser.Model;
 
 namespace MinConsole.Quaronex.Model
 {
