@@ -53,8 +53,12 @@ namespace MinConsole.Tests
 
             string console;
             string log = RunMain(out console);
-            Assert.StartsWith("The following error occured during running the program ", console);
+            int exitCode = Environment.ExitCode;
+            Environment.ExitCode = 0;
+            Assert.Equal(1, exitCode);
+            Assert.StartsWith("The following error occured during running the program IniParser.Exceptions.ParsingException: ", console);
             Assert.Contains("not a key value pair", console);
+            Assert.Contains(" at IniParser.", console);
             Assert.Contains("[DataSource1StoredProcsToRun]", console);
             Assert.Contains("--- START PROGRAM", log);
             Assert.DoesNotContain("STOP PROGRAM", log);

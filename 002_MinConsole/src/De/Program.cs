@@ -20,9 +20,8 @@ namespace De
 
 		private static void Main(string[] args)
 		{
-			// This trace is taken when Main starts, not when the exception is thrown, so the
-			// frames it holds describe how Main was entered rather than where the failure
-			// happened.
+			// Main's own frames, used to report the error's location only when the exception
+			// carries no frame of its own.
 			StackTrace __stackTrace = new StackTrace();
 			try
 			{
@@ -35,18 +34,17 @@ namespace De
 			}
 			catch (Exception ex)
 			{
-				// Frame 1 is Main's caller, which may be absent, so frame 0 (Main itself) is the
-				// fallback and the frame used here is never null.
-				StackFrame __frame = __stackTrace.GetFrame(1) ?? __stackTrace.GetFrame(0);
+				// Frame 0 of the exception's own trace is where it was thrown; Main's frame 0 is the
+				// fallback, so the frame used here is never null.
+				StackFrame __frame = new StackTrace(ex, true).GetFrame(0) ?? __stackTrace.GetFrame(0);
 				string __methodName = __frame.GetMethod().Name;
 				// Without debug symbols the file name comes back null and the line number below is
 				// 0, so the message then shows an empty className and "lineNumber 0".
 				string __className = __frame.GetFileName();
 				int __lineNumber = __frame.GetFileLineNumber();
 				string message = string.Empty;
-				// Only the exception's message is reported here, not its type, stack trace or
-				// inner exception.
-				message += "The following error occured during running the program " + ex.Message.ToString();
+				// The exception's type, message, stack trace and inner exceptions are all reported.
+				message += "The following error occured during running the program " + ex.ToString();
 				message += "className " + __className + " : ";
 				message += "methodName " + __methodName + " : ";
 				// The location details end with CR LF so that the sample settings file starts on a
@@ -225,6 +223,7 @@ FlagQuoteTokens = 1 ; whether or not to qote tokens in the extract files
 				// The log receives the same text as the console, so the whole sample settings file
 				// below goes into the log on every failure.
 				MinConsole.Quaronex.Utils.Log.Logger.Log(message);
+				Environment.ExitCode = 1;
 			}
 		}
 	}
