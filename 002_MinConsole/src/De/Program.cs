@@ -20,9 +20,6 @@ namespace De
 
 		private static void Main(string[] args)
 		{
-			// Main's own frames, used to report the error's location only when the exception
-			// carries no frame of its own.
-			StackTrace __stackTrace = new StackTrace();
 			try
 			{
 				MinConsole.Quaronex.Utils.Log.Logger.Log("START PROGRAM --- ProcRunner --- ===============================================");
@@ -34,9 +31,9 @@ namespace De
 			}
 			catch (Exception ex)
 			{
-				// Frame 0 of the exception's own trace is where it was thrown; Main's frame 0 is the
-				// fallback, so the frame used here is never null.
-				StackFrame __frame = new StackTrace(ex, true).GetFrame(0) ?? __stackTrace.GetFrame(0);
+				// Frame 0 of the exception's own trace is where it was thrown; a caught exception always
+				// has one, at the latest in Main.
+				StackFrame __frame = new StackTrace(ex, true).GetFrame(0);
 				string __methodName = __frame.GetMethod().Name;
 				// Without debug symbols the file name comes back null and the line number below is
 				// 0, so the message then shows an empty className and "lineNumber 0".
